@@ -250,11 +250,11 @@ namespace HebrewFileNameFix
 
 			if(openFileDialog1.ShowDialog(this)==DialogResult.OK)
 			{
-				PathArray=openFileDialog1.FileName.Split('\\');
+				PathArray=openFileDialog1.FileName.Split(Path.DirectorySeparatorChar);
 			
 				RTmp=new TreeNode((string)PathArray.GetValue(PathArray.Length-2));
 
-				RTmp.ToolTipText=openFileDialog1.FileName.Substring(0,openFileDialog1.FileName.LastIndexOf('\\'));
+				RTmp.ToolTipText=openFileDialog1.FileName.Substring(0,openFileDialog1.FileName.LastIndexOf(Path.DirectorySeparatorChar));
 
 				for(int i=0;i<openFileDialog1.FileNames.Length;i++)
 
@@ -602,9 +602,9 @@ namespace HebrewFileNameFix
 							{
 								if(treeView1.Nodes[RootCounter].Nodes[SubCounter].ToolTipText.CompareTo(treeView2.Nodes[RootCounter].Nodes[SubCounter].ToolTipText)!=0)
 								{
-									PrevName=PathForFiles+"\\"
+									PrevName=PathForFiles+Path.DirectorySeparatorChar
 										+treeView1.Nodes[RootCounter].Nodes[SubCounter].ToolTipText;
-									NewNameFolder=PathForFiles+"\\"
+									NewNameFolder=PathForFiles+Path.DirectorySeparatorChar
 										+treeView2.Nodes[RootCounter].Nodes[SubCounter].ToolTipText;
 									File.Move(PrevName,NewNameFolder);
 									fileChangeCount++;
@@ -614,9 +614,9 @@ namespace HebrewFileNameFix
 							{
 								if(treeView1.Nodes[RootCounter].Nodes[SubCounter].Text.CompareTo(treeView2.Nodes[RootCounter].Nodes[SubCounter].Text)!=0)
 								{
-									PrevName=PathForFiles+"\\"
+									PrevName=PathForFiles+Path.DirectorySeparatorChar
 										+treeView1.Nodes[RootCounter].Nodes[SubCounter].Text;
-									NewNameFolder=PathForFiles+"\\"
+									NewNameFolder=PathForFiles+Path.DirectorySeparatorChar
 										+treeView2.Nodes[RootCounter].Nodes[SubCounter].Text;
 									File.Move(PrevName,NewNameFolder);
 									fileChangeCount++;
