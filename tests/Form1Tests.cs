@@ -150,5 +150,25 @@ namespace HebrewFileNameFix.Tests
 			Assert.Equal(new[] { "Changed 1 folder names\nChanged 1 file names\n" },Modal.Click(Get("button_ApplyToDisk"),null));
 			Assert.True(File.Exists(Path.Combine(tempFolder,"דה","ספר.doc")));
 		}
+
+		[Fact]
+		public void ShowFullPath_SwapsEveryNode_AndApplyStillRenamesFiles()
+		{
+			string folder=AddFiles("àáâ","ùìåí.txt","plain.txt");
+			CheckBox showFullPath=(CheckBox)Get("checkBox1");
+			TreeNode folderNode=Tree("treeView1").Nodes[0];
+			showFullPath.Checked=true;
+			Assert.Equal(folder,folderNode.Text);
+			Assert.Equal(Path.Combine(folder,"ùìåí.txt"),folderNode.Nodes[0].Text);
+			Assert.Equal(Path.Combine(folder,"plain.txt"),folderNode.Nodes[1].Text);
+			showFullPath.Checked=false;
+			Assert.Equal("àáâ",folderNode.Text);
+			Assert.Equal("ùìåí.txt",folderNode.Nodes[0].Text);
+
+			showFullPath.Checked=true;
+			((Button)Get("button_ConvertNames")).PerformClick();
+			Assert.Equal(new[] { "Changed 1 folder names\nChanged 1 file names\n" },Modal.Click(Get("button_ApplyToDisk"),null));
+			Assert.True(File.Exists(Path.Combine(tempFolder,"אבג","שלום.txt")));
+		}
 	}
 }

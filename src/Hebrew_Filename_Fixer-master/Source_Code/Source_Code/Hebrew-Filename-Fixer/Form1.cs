@@ -285,6 +285,14 @@ namespace HebrewFileNameFix
 					
 					treeView1.Nodes[RecordingCounter].Text=treeView1.Nodes[RecordingCounter].ToolTipText;
 					treeView1.Nodes[RecordingCounter].ToolTipText=TmpShowText;
+
+					for(int SubCounter=0;SubCounter<treeView1.Nodes[RecordingCounter].Nodes.Count;SubCounter++)
+					{
+						TmpShowText=treeView1.Nodes[RecordingCounter].Nodes[SubCounter].Text;
+
+						treeView1.Nodes[RecordingCounter].Nodes[SubCounter].Text=treeView1.Nodes[RecordingCounter].Nodes[SubCounter].ToolTipText;
+						treeView1.Nodes[RecordingCounter].Nodes[SubCounter].ToolTipText=TmpShowText;
+					}
 				}
 
 
@@ -298,6 +306,14 @@ namespace HebrewFileNameFix
 					
 				treeView2.Nodes[RecordingCounter].Text=treeView2.Nodes[RecordingCounter].ToolTipText;
 				treeView2.Nodes[RecordingCounter].ToolTipText=TmpShowText;
+
+				for(int SubCounter=0;SubCounter<treeView2.Nodes[RecordingCounter].Nodes.Count;SubCounter++)
+				{
+					TmpShowText=treeView2.Nodes[RecordingCounter].Nodes[SubCounter].Text;
+
+					treeView2.Nodes[RecordingCounter].Nodes[SubCounter].Text=treeView2.Nodes[RecordingCounter].Nodes[SubCounter].ToolTipText;
+					treeView2.Nodes[RecordingCounter].Nodes[SubCounter].ToolTipText=TmpShowText;
+				}
 			}
 		}
 
