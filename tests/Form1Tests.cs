@@ -74,6 +74,15 @@ namespace HebrewFileNameFix.Tests
 		}
 
 		[Fact]
+		public void QuickConvert_Oem_KeepsFinalAndRegularLettersApart()
+		{
+			((ComboBox)Get("comboBox1")).SelectedIndex=1;
+			Get("textBox1").Text="Ωδφε∩≡≤⌠⌡÷ ∙∞σφ.txt";
+			((Button)Get("button4")).PerformClick();
+			Assert.Equal("ךכםמןנףפץצ שלום.txt",Get("textBox2").Text);
+		}
+
+		[Fact]
 		public void AddFiles_CancelChangesNothing_OpenFillsTheTree()
 		{
 			Modal.Click(Get("buttonAddFiles"),null);

@@ -468,7 +468,7 @@ namespace HebrewFileNameFix
 							charToConvert[i]='ב';
 							break;
 						case 247:
-							charToConvert[i]='ץ';
+							charToConvert[i]='צ';
 							break;
 						case 915:
 							charToConvert[i]='ג';
@@ -484,16 +484,16 @@ namespace HebrewFileNameFix
 							break;
 
 						case 937:
-							charToConvert[i]='כ';
+							charToConvert[i]='ך';
 							break;
 						case 945:
 							charToConvert[i]='א';
 							break;
 						case 948:
-							charToConvert[i]='ך';
+							charToConvert[i]='כ';
 							break;
 						case 949:
-							charToConvert[i]='ם';
+							charToConvert[i]='מ';
 							break;
 						case 960:
 							charToConvert[i]='ד';
@@ -506,7 +506,7 @@ namespace HebrewFileNameFix
 							break;
 
 						case 966:
-							charToConvert[i]='מ';
+							charToConvert[i]='ם';
 						    break;
 
 						case 8729:
@@ -517,26 +517,26 @@ namespace HebrewFileNameFix
 							break;
 
 						case 8745:
-							charToConvert[i]='נ';
+							charToConvert[i]='ן';
 							break;
 						case 8776:
 							charToConvert[i]='ק';
 							break;
 						case 8801:
-							charToConvert[i]='ן';
+							charToConvert[i]='נ';
 							break;
 						case 8804:
-							charToConvert[i]='פ';
+							charToConvert[i]='ף';
 							break;
 
 						case 8805:
 							charToConvert[i]='ע';
 							break;
 						case 8992:
-							charToConvert[i]='ף';
+							charToConvert[i]='פ';
 							break;
 						case 8993:
-							charToConvert[i]='צ';
+							charToConvert[i]='ץ';
 							break;
 							
 						default:
