@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Windows.Forms;
@@ -134,7 +135,7 @@ namespace HebrewFileNameFix.Tests
 			string folder=AddFiles("àáâ","ùìåí.txt");
 			Directory.CreateDirectory(Path.Combine(tempFolder,"אבג","taken"));
 			((Button)Get("button_ConvertNames")).PerformClick();
-			var shown=Modal.Click(Get("button_ApplyToDisk"),null);
+			List<string> shown=Modal.Click(Get("button_ApplyToDisk"),null);
 			Assert.Equal(2,shown.Count);
 			Assert.StartsWith("Error changing a folder name",shown[0]);
 			Assert.Contains(folder,shown[0]);
