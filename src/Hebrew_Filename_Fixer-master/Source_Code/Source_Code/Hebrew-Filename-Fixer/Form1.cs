@@ -277,42 +277,42 @@ namespace HebrewFileNameFix
 			string TmpShowText;
 			
 			for(int 
-				RecordingCounter=0;
-				RecordingCounter<treeView1.Nodes.Count;
-				RecordingCounter++)
+				RootCounter=0;
+				RootCounter<treeView1.Nodes.Count;
+				RootCounter++)
 				{
-					TmpShowText=treeView1.Nodes[RecordingCounter].Text;
+					TmpShowText=treeView1.Nodes[RootCounter].Text;
 					
-					treeView1.Nodes[RecordingCounter].Text=treeView1.Nodes[RecordingCounter].ToolTipText;
-					treeView1.Nodes[RecordingCounter].ToolTipText=TmpShowText;
+					treeView1.Nodes[RootCounter].Text=treeView1.Nodes[RootCounter].ToolTipText;
+					treeView1.Nodes[RootCounter].ToolTipText=TmpShowText;
 
-					for(int SubCounter=0;SubCounter<treeView1.Nodes[RecordingCounter].Nodes.Count;SubCounter++)
+					for(int SubCounter=0;SubCounter<treeView1.Nodes[RootCounter].Nodes.Count;SubCounter++)
 					{
-						TmpShowText=treeView1.Nodes[RecordingCounter].Nodes[SubCounter].Text;
+						TmpShowText=treeView1.Nodes[RootCounter].Nodes[SubCounter].Text;
 
-						treeView1.Nodes[RecordingCounter].Nodes[SubCounter].Text=treeView1.Nodes[RecordingCounter].Nodes[SubCounter].ToolTipText;
-						treeView1.Nodes[RecordingCounter].Nodes[SubCounter].ToolTipText=TmpShowText;
+						treeView1.Nodes[RootCounter].Nodes[SubCounter].Text=treeView1.Nodes[RootCounter].Nodes[SubCounter].ToolTipText;
+						treeView1.Nodes[RootCounter].Nodes[SubCounter].ToolTipText=TmpShowText;
 					}
 				}
 
 
 
 			for(int 
-				RecordingCounter=0;
-				RecordingCounter<treeView2.Nodes.Count;
-				RecordingCounter++)
+				RootCounter=0;
+				RootCounter<treeView2.Nodes.Count;
+				RootCounter++)
 			{
-				TmpShowText=treeView2.Nodes[RecordingCounter].Text;
+				TmpShowText=treeView2.Nodes[RootCounter].Text;
 					
-				treeView2.Nodes[RecordingCounter].Text=treeView2.Nodes[RecordingCounter].ToolTipText;
-				treeView2.Nodes[RecordingCounter].ToolTipText=TmpShowText;
+				treeView2.Nodes[RootCounter].Text=treeView2.Nodes[RootCounter].ToolTipText;
+				treeView2.Nodes[RootCounter].ToolTipText=TmpShowText;
 
-				for(int SubCounter=0;SubCounter<treeView2.Nodes[RecordingCounter].Nodes.Count;SubCounter++)
+				for(int SubCounter=0;SubCounter<treeView2.Nodes[RootCounter].Nodes.Count;SubCounter++)
 				{
-					TmpShowText=treeView2.Nodes[RecordingCounter].Nodes[SubCounter].Text;
+					TmpShowText=treeView2.Nodes[RootCounter].Nodes[SubCounter].Text;
 
-					treeView2.Nodes[RecordingCounter].Nodes[SubCounter].Text=treeView2.Nodes[RecordingCounter].Nodes[SubCounter].ToolTipText;
-					treeView2.Nodes[RecordingCounter].Nodes[SubCounter].ToolTipText=TmpShowText;
+					treeView2.Nodes[RootCounter].Nodes[SubCounter].Text=treeView2.Nodes[RootCounter].Nodes[SubCounter].ToolTipText;
+					treeView2.Nodes[RootCounter].Nodes[SubCounter].ToolTipText=TmpShowText;
 				}
 			}
 		}
