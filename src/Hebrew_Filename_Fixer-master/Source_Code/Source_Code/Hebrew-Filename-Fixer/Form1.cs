@@ -557,7 +557,7 @@ namespace HebrewFileNameFix
 
 			string PrevName=null;
 			string NewNameFolder=null;
-			bool ErrorInFolderName=false;
+			bool FolderNameOk=false;
 			
 			//check for a folder , then rename all the files..
 			for(int RootCounter=0;
@@ -566,7 +566,7 @@ namespace HebrewFileNameFix
 			{
 					OldName=checkBox1.Checked?treeView1.Nodes[RootCounter].Text:treeView1.Nodes[RootCounter].ToolTipText;
 					NewName=OldName;
-					ErrorInFolderName=false;
+					FolderNameOk=false;
 
 					try
 					{
@@ -591,7 +591,7 @@ namespace HebrewFileNameFix
 							}
 						}
 
-						ErrorInFolderName=true;
+						FolderNameOk=true;
 					}
 					catch(IOException)
 					{
@@ -599,7 +599,7 @@ namespace HebrewFileNameFix
 							+"\r\nFile Names will be changed anyway");
 					}
 
-					if(ErrorInFolderName)
+					if(FolderNameOk)
 					{
 						PathForFiles=NewName;
 					}
