@@ -556,7 +556,7 @@ namespace HebrewFileNameFix
 			string PathForFiles=null;
 
 			string PrevName=null;
-			string NewNameFolder=null;
+			string NewNameFile=null;
 			bool FolderNameOk=false;
 			
 			//check for a folder , then rename all the files..
@@ -620,9 +620,9 @@ namespace HebrewFileNameFix
 								{
 									PrevName=PathForFiles+Path.DirectorySeparatorChar
 										+treeView1.Nodes[RootCounter].Nodes[SubCounter].ToolTipText;
-									NewNameFolder=PathForFiles+Path.DirectorySeparatorChar
+									NewNameFile=PathForFiles+Path.DirectorySeparatorChar
 										+treeView2.Nodes[RootCounter].Nodes[SubCounter].ToolTipText;
-									File.Move(PrevName,NewNameFolder);
+									File.Move(PrevName,NewNameFile);
 									fileChangeCount++;
 								}
 							}
@@ -632,9 +632,9 @@ namespace HebrewFileNameFix
 								{
 									PrevName=PathForFiles+Path.DirectorySeparatorChar
 										+treeView1.Nodes[RootCounter].Nodes[SubCounter].Text;
-									NewNameFolder=PathForFiles+Path.DirectorySeparatorChar
+									NewNameFile=PathForFiles+Path.DirectorySeparatorChar
 										+treeView2.Nodes[RootCounter].Nodes[SubCounter].Text;
-									File.Move(PrevName,NewNameFolder);
+									File.Move(PrevName,NewNameFile);
 									fileChangeCount++;
 								}
 
