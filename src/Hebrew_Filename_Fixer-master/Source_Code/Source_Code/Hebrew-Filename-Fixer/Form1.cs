@@ -252,7 +252,7 @@ namespace HebrewFileNameFix
 			{
 				PathArray=openFileDialog1.FileName.Split(Path.DirectorySeparatorChar);
 			
-				RTmp=new TreeNode((string)PathArray.GetValue(PathArray.Length-2));
+				RTmp=new TreeNode(PathArray[PathArray.Length-2]);
 
 				RTmp.ToolTipText=openFileDialog1.FileName.Substring(0,openFileDialog1.FileName.LastIndexOf(Path.DirectorySeparatorChar));
 
