@@ -69,7 +69,7 @@ namespace HebrewFileNameFix.Tests
 		public void QuickConvert_WesternEuropean_FillsTextBox2AndClipboard()
 		{
 			Get("textBox1").Text="ùìåí ñôø.txt";
-			((Button)Get("button4")).PerformClick();
+			((Button)Get("button_QuickConvert")).PerformClick();
 			Assert.Equal("שלום ספר.txt",Get("textBox2").Text);
 			Assert.Equal("שלום ספר.txt",Clipboard.GetText());
 		}
@@ -79,7 +79,7 @@ namespace HebrewFileNameFix.Tests
 		{
 			((ComboBox)Get("comboBox1")).SelectedIndex=1;
 			Get("textBox1").Text="Ωδφε∩≡≤⌠⌡÷ ∙∞σφ.txt";
-			((Button)Get("button4")).PerformClick();
+			((Button)Get("button_QuickConvert")).PerformClick();
 			Assert.Equal("ךכםמןנףפץצ שלום.txt",Get("textBox2").Text);
 		}
 

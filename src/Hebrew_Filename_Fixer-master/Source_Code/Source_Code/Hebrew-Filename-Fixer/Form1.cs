@@ -15,7 +15,7 @@ namespace HebrewFileNameFix
 		private System.Windows.Forms.Button button_ConvertNames;
 		private System.Windows.Forms.TreeView treeView2;
 		private System.Windows.Forms.Button button_ApplyToDisk;
-		private System.Windows.Forms.Button button4;
+		private System.Windows.Forms.Button button_QuickConvert;
 		private System.Windows.Forms.TextBox textBox1;
 		private System.Windows.Forms.TextBox textBox2;
 		private System.Windows.Forms.ComboBox comboBox1;
@@ -72,7 +72,7 @@ namespace HebrewFileNameFix
 			this.button_ConvertNames = new System.Windows.Forms.Button();
 			this.treeView2 = new System.Windows.Forms.TreeView();
 			this.button_ApplyToDisk = new System.Windows.Forms.Button();
-			this.button4 = new System.Windows.Forms.Button();
+			this.button_QuickConvert = new System.Windows.Forms.Button();
 			this.textBox1 = new System.Windows.Forms.TextBox();
 			this.textBox2 = new System.Windows.Forms.TextBox();
 			this.comboBox1 = new System.Windows.Forms.ComboBox();
@@ -141,15 +141,15 @@ namespace HebrewFileNameFix
 			this.button_ApplyToDisk.UseVisualStyleBackColor = true;
 			this.button_ApplyToDisk.Click += new System.EventHandler(this.button_ApplyToDisk_Click);
 			// 
-			// button4
+			// button_QuickConvert
 			// 
-			this.button4.Location = new System.Drawing.Point(292, 463);
-			this.button4.Name = "button4";
-			this.button4.Size = new System.Drawing.Size(65, 68);
-			this.button4.TabIndex = 6;
-			this.button4.Text = "Quick Convert >>>";
-			this.button4.UseVisualStyleBackColor = true;
-			this.button4.Click += new System.EventHandler(this.button4_Click);
+			this.button_QuickConvert.Location = new System.Drawing.Point(292, 463);
+			this.button_QuickConvert.Name = "button_QuickConvert";
+			this.button_QuickConvert.Size = new System.Drawing.Size(65, 68);
+			this.button_QuickConvert.TabIndex = 6;
+			this.button_QuickConvert.Text = "Quick Convert >>>";
+			this.button_QuickConvert.UseVisualStyleBackColor = true;
+			this.button_QuickConvert.Click += new System.EventHandler(this.button_QuickConvert_Click);
 			// 
 			// textBox1
 			// 
@@ -227,7 +227,7 @@ namespace HebrewFileNameFix
 			this.Controls.Add(this.comboBox1);
 			this.Controls.Add(this.textBox2);
 			this.Controls.Add(this.textBox1);
-			this.Controls.Add(this.button4);
+			this.Controls.Add(this.button_QuickConvert);
 			this.Controls.Add(this.button_ApplyToDisk);
 			this.Controls.Add(this.treeView2);
 			this.Controls.Add(this.button_ConvertNames);
@@ -659,7 +659,7 @@ namespace HebrewFileNameFix
 				MessageBoxButtons.OK);
 		}
 
-		private void button4_Click(object sender, EventArgs e)
+		private void button_QuickConvert_Click(object sender, EventArgs e)
 		{
 			textBox2.Text=convertText(textBox1.Text);
 			textBox2.SelectAll();
